@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/ReportService.asmx.cs" Class="JalveVanService.XAMLReportService" %>
