@@ -240,9 +240,9 @@ namespace JalveVan
                 caseTable.Rows[0]["LastModifiedByID"] = data.User.UserID;
                 caseTable.Rows[0]["DateModified"] = DateTime.Now;
 
-                if (lstTester.SelectedValue != null)
+                if (lstTester.SelectedItem != null)
                 {
-                    caseTable.Rows[0]["AssignedTesterID"] = lstTester.SelectedValue;
+                    caseTable.Rows[0]["AssignedTesterID"] = ((ComboItem)lstTester.SelectedItem).Value;
                 }
                 string steps = GetXMLFromTable((DataTable)gridSteps.DataSource);
                 caseTable.Rows[0]["Steps"] = steps;
@@ -272,9 +272,9 @@ namespace JalveVan
                 newRow[4] = data.User.UserID;
                 newRow[5] = txtCategory.Text;
                 // With no tester selected, AssignedTesterID is left unset.
-                if (lstTester.SelectedValue != null)
+                if (lstTester.SelectedItem != null)
                 {
-                    newRow[6] = lstTester.SelectedValue.ToString();
+                    newRow[6] = ((ComboItem)lstTester.SelectedItem).Value;
                 }
 
                 string steps = GetXMLFromTable((DataTable)gridSteps.DataSource);
