@@ -35,8 +35,9 @@ CONF
 export MONO_IOMAP=all
 fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi > "$tmp/logs/fastcgi.log" 2>&1 &
 fcgipid=$!
-trap 'kill $fcgipid 2>/dev/null; rm -rf "$tmp"' EXIT
+nginx -c "$tmp/nginx.conf" &
+nginxpid=$!
+trap 'kill $fcgipid $nginxpid 2>/dev/null; wait; rm -rf "$tmp"' EXIT
 trap 'exit 0' INT TERM
 echo "serving $site on http://127.0.0.1:$port/ (logs in $tmp/logs)"
-nginx -c "$tmp/nginx.conf" &
-wait $!
+wait $nginxpid

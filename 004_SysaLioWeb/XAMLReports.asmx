@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/XAMLReports.asmx.cs" Class="SysaLio.Web.XAMLReports" %>
