@@ -20,7 +20,7 @@ namespace Tests
             Seed();
         }
 
-        public static void Seed()
+        internal static void Seed()
         {
             using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.AppSettings["PGSConnString"]))
             {
