@@ -152,7 +152,7 @@ namespace Tests
             Click(panel, "btnCancel");
 
             Assert.True(cancelled);
-            Assert.Equal(2, data.GetSingleValue("SELECT COUNT(*) FROM CaseSuites") is long n ? n : -1);
+            Assert.Equal(2L, data.GetSingleValue("SELECT COUNT(*) FROM CaseSuites"));
         }
 
         [Fact]
