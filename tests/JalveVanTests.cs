@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JalveVan;
 using Xunit;
@@ -59,7 +60,27 @@ namespace Tests
 
         static CheckedListBox Testers(Control panel) { return Find<CheckedListBox>(panel, "lstTester"); }
 
-        static DataTable Grid(Control panel) { return (DataTable)Find<DataGridView>(panel, "gridSteps").DataSource; }
+        static DataGridView Grid(Control panel) { return Find<DataGridView>(panel, "gridSteps"); }
+
+        static string[] StepTexts(Control panel)
+        {
+            return Grid(panel).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value.ToString()).ToArray();
+        }
+
+        // Types into a cell as a user does: the cell becomes current, its edit begins and the
+        // editing control takes the text, which the grid has not committed yet.
+        static void Type(Control panel, int row, int column, string text)
+        {
+            DataGridView grid = Grid(panel);
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
+        static void Press(Control panel, Keys key)
+        {
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(panel), new object[] { key });
+        }
 
         DataRow Row(string id)
         {
@@ -76,7 +97,7 @@ namespace Tests
             Assert.Equal("Bob", ((ComboItem)Testers(panel).SelectedItem).Text);
             CheckedListBox environments = Find<CheckedListBox>(panel, "lstEnvironment");
             Assert.Equal(new[] { 1 }, environments.CheckedIndices.Cast<int>().ToArray());
-            Assert.Equal(new[] { "Open page", "Log in" }, Grid(panel).Rows.Cast<DataRow>().Select(r => r["Step"].ToString()).ToArray());
+            Assert.Equal(new[] { "Open page", "Log in" }, StepTexts(panel));
             Assert.False(Find<TextBox>(panel, "txtTitle").Enabled);
             Assert.True(Find<Button>(panel, "btnEdit").Enabled);
         }
@@ -89,7 +110,11 @@ namespace Tests
             Find<TextBox>(panel, "txtTitle").Text = "Login with a valid password";
             Find<TextBox>(panel, "txtCategory").Text = "Regression";
             Testers(panel).SelectedIndex = 0;
-            Grid(panel).Rows.Add("Log out", "Login page");
+            // a step typed into the new row, Tab to its result, Enter to end it
+            Type(panel, 2, 0, "Log out");
+            Press(panel, Keys.Tab);
+            Grid(panel).EditingControl.Text = "Login page";
+            Press(panel, Keys.Enter);
             Click(panel, "btnSave");
 
             DataRow row = Row("2");
@@ -99,6 +124,7 @@ namespace Tests
             Assert.Equal(data.User.UserID, row["LastModifiedByID"].ToString());
             Assert.Equal(DateTime.Today, row["DateModified"]);
             Assert.Contains("<Step>Log out</Step>", row["Steps"].ToString());
+            Assert.Contains("<ExpectedResult>Login page</ExpectedResult>", row["Steps"].ToString());
             Assert.Equal("2", row["EnvironmentID"].ToString());
             Assert.False(Find<TextBox>(panel, "txtTitle").Enabled);
 
@@ -115,12 +141,26 @@ namespace Tests
             PanelCase panel = Show(new PanelCase(data, "2", false));
             Click(panel, "btnEdit");
             Find<TextBox>(panel, "txtTitle").Text = "Unsaved";
-            Grid(panel).Rows.Add("Unsaved step", "");
+            Type(panel, 2, 0, "Unsaved step");
             Click(panel, "btnCancel");
 
             Assert.Equal("Valid login", Find<TextBox>(panel, "txtTitle").Text);
-            Assert.Equal(2, Grid(panel).Rows.Count);
+            Assert.Equal(new[] { "Open page", "Log in" }, StepTexts(panel));
             Assert.False(Find<TextBox>(panel, "txtTitle").Enabled);
+            Assert.False(Grid(panel).IsCurrentCellInEditMode);
+        }
+
+        [Fact]
+        public void AOneStepCaseKeepsItsStepAndSaveLeavesNoCellInEdit()
+        {
+            data.GetSingleValue("UPDATE CaseSuites SET Steps = '<NewDataSet><Steps><Step>Open page</Step><ExpectedResult>Form shown</ExpectedResult></Steps></NewDataSet>' WHERE ID = 2");
+            PanelCase panel = Show(new PanelCase(data, "2", false));
+            Assert.Equal(new[] { "Open page" }, StepTexts(panel));
+            Click(panel, "btnEdit");
+            Click(panel, "btnSave");
+
+            Assert.Contains("<Step>Open page</Step>", Row("2")["Steps"].ToString());
+            Assert.False(Grid(panel).IsCurrentCellInEditMode);
         }
 
         [Fact]
@@ -131,15 +171,53 @@ namespace Tests
             Find<TextBox>(panel, "txtTitle").Text = "Wrong password";
             Find<TextBox>(panel, "txtCategory").Text = "Smoke";
             Testers(panel).SelectedIndex = 1;
+            Type(panel, 0, 0, "Type a wrong password");
             Click(panel, "btnSave");
 
             DataTable cases = data.GetCasesByParentPath("001.002", "1");
             Assert.Equal("Wrong password", cases.Rows[0]["Description"]);
-            Assert.Equal(string.Empty, cases.Rows[0]["Steps"]);
+            Assert.Contains("<Step>Type a wrong password</Step>", cases.Rows[0]["Steps"].ToString());
             DataRow row = Row(cases.Rows[0]["ID"].ToString());
             Assert.Equal("3", row["AssignedTesterID"].ToString());
             Assert.Equal("001.002", data.GetCaseSuiteCurrentPath(cases.Rows[0]["ID"].ToString()));
+            Assert.Equal(string.Empty, data.GetCaseSuiteCurrentPath("999"));
             Assert.Equal(data.User.UserID, data.GetSingleValue("SELECT CreatorID FROM CaseSuites WHERE ID = " + cases.Rows[0]["ID"]).ToString());
+        }
+
+        static int Start(params string[] args)
+        {
+            return (int)typeof(PanelCase).Assembly.GetType("JalveVan.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+        }
+
+        [Fact]
+        public void TheStartRefusesAnUnknownCaseAndEndsASavedAdd()
+        {
+            Assert.Equal(1, Start(file, "99"));
+            Assert.Equal(1, Start(file, "1"));
+
+            // Save once; a window still open after that is closed by the second tick
+            bool openAfterSave = false;
+            int ticks = 0;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                Form window = Application.OpenForms.Cast<Form>().First(f => f.Text == "JalveVan");
+                if (ticks++ == 0)
+                {
+                    Find<TextBox>(window, "txtTitle").Text = "Added once";
+                    Click(window, "btnSave");
+                }
+                else
+                {
+                    openAfterSave = true;
+                    window.Close();
+                }
+            };
+            timer.Start();
+            Assert.Equal(0, Start(file, "add", "1", "001"));
+            timer.Stop();
+            Assert.False(openAfterSave);
+            Assert.Equal(1L, data.GetSingleValue("SELECT COUNT(*) FROM CaseSuites WHERE Description = 'Added once'"));
         }
 
         [Fact]
@@ -210,6 +288,15 @@ namespace Tests
             Assert.True(data.UpdateReleaseByID(OneRow("Active", "TRUE"), r2.ToString()));
             Assert.Equal(2, data.GetActiveReleases().Rows.Count);
             Assert.Equal(new DateTime(2027, 1, 31), data.GetReleaseByID(r2.ToString()).Rows[0]["ExpirationDate"]);
+            // a release read, changed and written back keeps its date, and inserts with a DateTime value
+            DataTable release = data.GetReleaseByID(r2.ToString());
+            release.Rows[0]["Description"] = "R1 final";
+            Assert.True(data.UpdateReleaseByID(release, r2.ToString()));
+            Assert.Equal(new DateTime(2027, 1, 31), data.GetReleaseByID(r2.ToString()).Rows[0]["ExpirationDate"]);
+            long r3 = data.InsertRelease(release);
+            Assert.Equal(new DateTime(2027, 1, 31), data.GetReleaseByID(r3.ToString()).Rows[0]["ExpirationDate"]);
+            Assert.Equal(new[] { "R1 final", "R1 final", "R2" }, data.GetReleases().Rows.Cast<DataRow>().Select(r => r["Description"]).ToArray());
+            Assert.True(data.DeleteReleaseByID(r3.ToString()));
             Assert.True(data.DeleteReleaseByID(r1.ToString()));
             Assert.Single(data.GetReleases().Rows);
 

@@ -128,6 +128,24 @@ namespace Tests
         }
 
         [Fact]
+        public void GetReportSkipsSectionsThatFindNothingAndEmptyHeaderParts()
+        {
+            Data data = new Data { ConnectionString = ConfigurationManager.AppSettings["PGSConnString"] };
+            Assert.True(data.Connect());
+            data.GetTableByParamSql("INSERT INTO sections (reportid, sequence, sectiontype, sectionsql, header) VALUES " +
+                "(3, 1, 'PIECHART', 'SELECT ''x'' AS name, 1 AS qty WHERE false', 'Empty')," +
+                "(3, 2, 'XMLTABLE', 'SELECT ''<Batches/>''', 'No batches')," +
+                "(3, 3, 'TABLE', 'SELECT 5 AS qty_, 6 AS _total, 7 AS a__b', 'Odd names')", null);
+            data.Disconnect();
+
+            string report = service.GetReport("ann", "pw1", "3", null);
+            Assert.Equal(new[] { "Sales totals" }, Attributes(report, "Label", "Content"));
+            Assert.Empty(Attributes(report, "Chart", "Title"));
+            Assert.Equal(new[] { "Qty", "Total", "A B" }, Attributes(report, "DataGridTextColumn", "Header"));
+            Assert.Equal(new[] { "5" }, Attributes(report, "DataRow", "Column00"));
+        }
+
+        [Fact]
         public void GetDashboardReportRendersTheMarkedReport()
         {
             string dashboard = service.GetDashboardReport("ben", "pw2");

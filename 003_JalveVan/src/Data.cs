@@ -285,7 +285,7 @@ namespace JalveVan
 
             for (int i = 0; i < relTable.Columns.Count; ++i)
             {
-                sql += Bracket(relTable.Columns[i].ColumnName) + " = " + SingleQuote(relTable.Rows[0][i].ToString());
+                sql += Bracket(relTable.Columns[i].ColumnName) + " = " + SingleQuote(DateOrText(relTable.Rows[0][i]));
                 if (i != relTable.Columns.Count - 1)
                 {
                     sql += ", ";
@@ -302,7 +302,7 @@ namespace JalveVan
             string sql = "INSERT INTO [Releases] ([Description], [ExpirationDate], [Active]) VALUES (";
 
             sql += SingleQuote(relTable.Rows[0]["Description"].ToString()) + ", ";
-            sql += SingleQuote(relTable.Rows[0]["ExpirationDate"].ToString()) + ", ";
+            sql += SingleQuote(DateOrText(relTable.Rows[0]["ExpirationDate"])) + ", ";
             sql += SingleQuote(relTable.Rows[0]["Active"].ToString());
 
             sql += "); ";
@@ -311,6 +311,18 @@ namespace JalveVan
             sql += "SELECT last_insert_rowid() as InsertID;";
 
             return InsertData(sql);
+        }
+
+        // A DateTime is written as 'yyyy-MM-dd', the form that SQLite reads back as a date (see
+        // UpdateCaseSuiteByID); any other value as its text.
+        private string DateOrText(object value)
+        {
+            if (value is DateTime)
+            {
+                return ((DateTime)value).ToString("yyyy-MM-dd");
+            }
+
+            return value.ToString();
         }
 
         public bool DeleteReleaseByID(string relID)
@@ -670,7 +682,7 @@ namespace JalveVan
 
             object returnValue = GetSingleValue(sql);
 
-            if (returnValue == DBNull.Value)
+            if (returnValue == null || returnValue == DBNull.Value)
             {
                 // No matches for these search parameters
                 return string.Empty;

@@ -180,15 +180,44 @@ namespace JalveVan
                 dt.TableName = "Steps";
             }
 
-            // Step data
-            gridSteps.AutoGenerateColumns = false;
-            DataGridViewColumn stepCol = gridSteps.Columns["Step"];
-            DataGridViewColumn resultCol = gridSteps.Columns["ExpectedResult"];
-
-            stepCol.DataPropertyName = "Step";
-            resultCol.DataPropertyName = "ExpectedResult";
-
-            gridSteps.DataSource = dt;
+            // Step data. The rows are copied into the grid, which is not bound to the table:
+            // Mono's DataGridView fails on the new row of a bound table. A column that the stored
+            // XML leaves out stays blank.
+            gridSteps.CancelEdit();
+            gridSteps.Rows.Clear();
+            foreach (DataRow row in dt.Rows)
+            {
+                DataGridViewRow gridRow = gridSteps.Rows[gridSteps.Rows.Add()];
+                foreach (DataGridViewColumn column in gridSteps.Columns)
+                {
+                    if (dt.Columns.Contains(column.Name))
+                    {
+                        gridRow.Cells[column.Index].Value = row[column.Name];
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// The grid's steps as a table named Steps, with a column for each grid column. The edit in
+        /// progress is ended first. The new row, and a blank row that Mono's grid leaves when an
+        /// edit of its new row ends, are left out.
+        /// </summary>
+        private DataTable GetStepTable()
+        {
+            gridSteps.EndEdit();
+            DataTable table = new DataTable("Steps");
+            foreach (DataGridViewColumn column in gridSteps.Columns)
+            {
+                table.Columns.Add(column.Name);
+            }
+            foreach (DataGridViewRow row in gridSteps.Rows)
+            {
+                if (!row.IsNewRow && string.Concat(row.Cells[0].Value, row.Cells[1].Value).Length > 0)
+                {
+                    table.Rows.Add(row.Cells[0].Value, row.Cells[1].Value);
+                }
+            }
+            return table;
         }
         private void btnAttachments_Click(object sender, EventArgs e)
         {
@@ -216,9 +245,8 @@ namespace JalveVan
             {
                 string xmlString = string.Empty;
                 DataSet ds = new DataSet();
-                // A DataTable can belong to only one DataSet at a time, so the grid's table is
-                // removed again after writing. Without that, the next save would fail when adding
-                // it to a new DataSet.
+                // A DataTable can belong to only one DataSet at a time, so the table is removed
+                // again after writing.
                 ds.Tables.Add(table);
                 StringBuilder stringBuilder = new StringBuilder(xmlString);
                 System.IO.StringWriter theWriter = new System.IO.StringWriter(stringBuilder);
@@ -244,7 +272,7 @@ namespace JalveVan
                 {
                     caseTable.Rows[0]["AssignedTesterID"] = ((ComboItem)lstTester.SelectedItem).Value;
                 }
-                string steps = GetXMLFromTable((DataTable)gridSteps.DataSource);
+                string steps = GetXMLFromTable(GetStepTable());
                 caseTable.Rows[0]["Steps"] = steps;
                 data.UpdateCaseSuiteByID(caseTable, itemID);
             }
@@ -277,7 +305,7 @@ namespace JalveVan
                     newRow[6] = ((ComboItem)lstTester.SelectedItem).Value;
                 }
 
-                string steps = GetXMLFromTable((DataTable)gridSteps.DataSource);
+                string steps = GetXMLFromTable(GetStepTable());
                 newRow[7] = steps;
                 caseTable.Rows.Add(newRow);
                 data.InsertCase(caseTable);
@@ -288,7 +316,8 @@ namespace JalveVan
             Save();
         }
         /// <summary>
-        /// The Edit button is always the inverse of the other inputs. Clearing the selection keeps
+        /// The Edit button is always the inverse of the other inputs. Locking them also cancels the
+        /// grid's cell edit, so that no typing reaches a locked cell. Clearing the selection keeps
         /// the grid from showing a highlighted cell.
         /// </summary>
         private void EnableInput(bool enabled)
@@ -304,6 +333,10 @@ namespace JalveVan
             btnSave.Enabled = enabled;
             btnCancel.Enabled = enabled;
 
+            if (!enabled)
+            {
+                gridSteps.CancelEdit();
+            }
             gridSteps.ClearSelection();
         }
 

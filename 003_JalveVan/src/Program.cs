@@ -34,6 +34,11 @@ namespace JalveVan
             {
                 panel = new PanelCase(data, EditMode.CreateMode, args[2], args.Length > 3 ? args[3] : string.Empty);
             }
+            else if (data.GetCaseSuiteByID(args[1], NodeType.CaseNode).Rows.Count == 0)
+            {
+                Console.Error.WriteLine("No case with the ID " + args[1]);
+                return 1;
+            }
             else
             {
                 panel = new PanelCase(data, args[1], false);
@@ -43,7 +48,8 @@ namespace JalveVan
             form.Text = "JalveVan";
             form.ClientSize = panel.Size;
             panel.Dock = DockStyle.Fill;
-            panel.Save += delegate { };
+            // A saved add ends the start, so that a second Save cannot insert the case again.
+            panel.Save += delegate { if (args[1] == "add") form.Close(); };
             panel.Cancel += delegate { form.Close(); };
             form.Controls.Add(panel);
             Application.Run(form);

@@ -557,9 +557,8 @@ namespace SysaLio.Web
 
                             if (dataTable != null && dataTable.Rows.Count > 0)
                             {
-                                // Only the first cell of the first row is read; it must hold an
-                                // XML document that DataSet.ReadXml can turn into at least one
-                                // table.
+                                // Only the first cell of the first row is read; XML that holds
+                                // no table adds nothing.
                                 DataTable xmlDataTable = GetTableFromXML(dataTable.Rows[0][0].ToString());
                                 
                                 if (xmlDataTable != null)
@@ -594,9 +593,12 @@ namespace SysaLio.Web
 
                                 XmlElement pieChart = CreatePieChart(doc, dataTable, table.Rows[i]["Header"].ToString(), 0);
 
-                                tablePanel.AppendChild(pieChart);
+                                if (pieChart != null)
+                                {
+                                    tablePanel.AppendChild(pieChart);
 
-                                reportPanel.AppendChild(tablePanel);
+                                    reportPanel.AppendChild(tablePanel);
+                                }
                             }
                             
                             break;
@@ -735,8 +737,11 @@ namespace SysaLio.Web
                 for (int i = 0; i < headerStr.Length; i++)
                 {
                     char[] headerChar = headerStr[i].ToCharArray();
-                    // An empty part, from a leading, trailing or doubled underscore, has no first
-                    // character, and this line throws IndexOutOfRangeException.
+                    // An empty part, from a leading, trailing or doubled underscore, is skipped.
+                    if (headerChar.Length == 0)
+                    {
+                        continue;
+                    }
                     headerChar[0] = char.ToUpper(headerChar[0]);
                     formattedHeader += new string(headerChar) + " ";
                 }                
@@ -770,15 +775,13 @@ namespace SysaLio.Web
         private XmlElement CreatePieChart(XmlDocument doc, DataTable table, string title, int rowIndex)
         {
 
-            // The range check runs before the null check, so a null table throws
-            // NullReferenceException here rather than returning null.
+            if (table == null || table.Rows.Count < 1)
+            {
+                return null;
+            }
+
             if (rowIndex < table.Rows.Count)
             {
-                if (table == null || table.Rows.Count < 1)
-                {
-                    return null;
-                }
-
                 // The chart title comes from the first column of that row, not from the title
                 // parameter.
                 XmlElement chart = CreateChart(doc, table.Rows[rowIndex][0].ToString());
@@ -901,7 +904,11 @@ namespace SysaLio.Web
                 tempDS.ReadXml(XmlReader.Create(xmlSR, readerSettings));
 
                 // Only the first table that ReadXml infers is used. XML that yields no tables
-                // throws here.
+                // gives null.
+                if (tempDS.Tables.Count == 0)
+                {
+                    return null;
+                }
                 DataTable returnTable = tempDS.Tables[0].Copy();
 
                 return returnTable;
