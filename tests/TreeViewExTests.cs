@@ -21,6 +21,7 @@ namespace Tests
                 return e;
             }
             public void Drop() { OnDragDrop(new DragEventArgs(null, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move)); }
+            public void Leave() { OnDragLeave(System.EventArgs.Empty); }
         }
 
         static DragTree ShowTree(Form form)
@@ -78,6 +79,12 @@ namespace Tests
 
                 Assert.Equal(DragDropEffects.None, tree.Over(new Point(b.X + 2, tree.ClientSize.Height - 2)).Effect);
                 Assert.Null(data.TargetNode);
+
+                // leaving the tree clears the highlight and the target
+                tree.Over(new Point(b.X + 2, b.Y + b.Height / 2));
+                tree.Leave();
+                Assert.Equal(Color.White, node.BackColor);
+                Assert.Null(data.TargetNode);
             }
         }
 
@@ -90,7 +97,14 @@ namespace Tests
                 Rectangle second = tree.Nodes[1].Bounds;
                 int completed = 0;
                 DragEventData done = null;
-                tree.DragStart += delegate(object sender, DragEventData e, CancelEvent cancel) { cancel.Cancel = true; };
+                bool realDrag = false;
+                // a real drag moves the pointer onto the tree and ends at the first QueryContinueDrag
+                tree.DragStart += delegate(object sender, DragEventData e, CancelEvent cancel)
+                {
+                    cancel.Cancel = !realDrag;
+                    Cursor.Position = tree.PointToScreen(new Point(second.X + 2, second.Y + second.Height / 2));
+                };
+                tree.QueryContinueDrag += delegate(object sender, QueryContinueDragEventArgs e) { e.Action = DragAction.Cancel; };
                 tree.DragComplete += delegate(object sender, DragEventData e, CancelEvent cancel) { completed++; done = e; };
 
                 // onto itself
@@ -111,6 +125,14 @@ namespace Tests
                 Assert.Equal(1, completed);
                 Assert.Same(tree.Nodes[0], done.SourceNode);
                 Assert.Same(tree.Nodes[1], done.TargetNode);
+
+                // a real drag that ends, then other data dropped onto a node
+                realDrag = true;
+                tree.ItemDrag(tree.Nodes[0]);
+                Application.DoEvents();
+                tree.Over(new Point(second.X + 2, second.Y + second.Height / 2));
+                tree.Drop();
+                Assert.Equal(1, completed);
             }
         }
     }

@@ -70,6 +70,8 @@ namespace TreeViewEx
 				if(!cancel.Cancel)
 				{
 					DoDragDrop(e.Item, DragDropEffects.Move | DragDropEffects.Copy);
+					// The drag is over: a later drop of other data has no source node.
+					dragData.SourceNode = null;
 				}
 			}
 		}
@@ -91,6 +93,7 @@ namespace TreeViewEx
 				prevTarget = null;
 				dragData.TargetNode = null;
 				drgevent.Effect = DragDropEffects.None;
+				base.OnDragOver(drgevent);
 				return;
 			}
 
@@ -128,6 +131,7 @@ namespace TreeViewEx
 			prevTarget = currentNode;
 
 			drgevent.Effect = DragDropEffects.Move;
+			base.OnDragOver(drgevent);
 		}
 
 		protected override void OnDragDrop(System.Windows.Forms.DragEventArgs drgevent)
@@ -147,6 +151,7 @@ namespace TreeViewEx
 				// DragComplete handler has no effect.
 				dragComplete(this, dragData, cancel);
 			}
+			base.OnDragDrop(drgevent);
 		}
 
 		protected override void OnDragEnter(DragEventArgs drgevent)
@@ -154,8 +159,15 @@ namespace TreeViewEx
 			base.OnDragEnter(drgevent);
 		}
 
+		// Leaving the tree or cancelling the drag clears the highlight and the target.
 		protected override void OnDragLeave(EventArgs e)
 		{
+			if (prevTarget != null)
+			{
+				prevTarget.BackColor = Color.White;
+			}
+			prevTarget = null;
+			dragData.TargetNode = null;
 			base.OnDragLeave(e);
 		}
 
