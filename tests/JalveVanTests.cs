@@ -100,6 +100,11 @@ namespace Tests
             Assert.Equal(new[] { "Open page", "Log in" }, StepTexts(panel));
             Assert.False(Find<TextBox>(panel, "txtTitle").Enabled);
             Assert.True(Find<Button>(panel, "btnEdit").Enabled);
+
+            // a case that is gone shows an empty, locked panel without Edit
+            PanelCase gone = new PanelCase(data, "99", false);
+            Assert.Equal(string.Empty, Find<TextBox>(gone, "txtTitle").Text);
+            Assert.False(Find<Button>(gone, "btnEdit").Enabled);
         }
 
         [Fact]
@@ -182,6 +187,13 @@ namespace Tests
             Assert.Equal("001.002", data.GetCaseSuiteCurrentPath(cases.Rows[0]["ID"].ToString()));
             Assert.Equal(string.Empty, data.GetCaseSuiteCurrentPath("999"));
             Assert.Equal(data.User.UserID, data.GetSingleValue("SELECT CreatorID FROM CaseSuites WHERE ID = " + cases.Rows[0]["ID"]).ToString());
+
+            // Edit and Save after the add update the new case instead of inserting it again
+            Click(panel, "btnEdit");
+            Find<TextBox>(panel, "txtTitle").Text = "Wrong password twice";
+            Click(panel, "btnSave");
+            Assert.Equal("Wrong password twice", Row(cases.Rows[0]["ID"].ToString())["Description"]);
+            Assert.Single(data.GetCasesByParentPath("001.002", "1").Rows.Cast<DataRow>());
         }
 
         static int Start(params string[] args)
@@ -360,6 +372,9 @@ namespace Tests
             Assert.True(data.DeleteCaseSuiteByID(found.ToString()));
             Assert.True(data.DeletePlanByID(plan.ToString()));
             Assert.Empty(data.GetCasesByParentPath("001", plan.ToString()).Rows.Cast<DataRow>());
+
+            // without a connection nothing is written, and the caller is told so
+            Assert.False(new Data("Data Source=" + file).DeletePlanByID("1"));
         }
     }
 }

@@ -643,7 +643,7 @@ namespace JalveVan
             object returnValue = GetSingleValue(sql);
 
 
-            if (returnValue == DBNull.Value)
+            if (returnValue == null || returnValue == DBNull.Value)
             {
                 // No matches for these search parameters - return default list value 1 here
                 if (parentPath.Length == 0)
@@ -755,10 +755,12 @@ namespace JalveVan
             {
                 try
                 {
-                    myCommand = conn.CreateCommand();
-                    myCommand.CommandText = sqlStatement;
+                    using (myCommand = conn.CreateCommand())
+                    {
+                        myCommand.CommandText = sqlStatement;
 
-                    returnValue = myCommand.ExecuteScalar();
+                        returnValue = myCommand.ExecuteScalar();
+                    }
                 }
                 catch
                 {
@@ -781,11 +783,13 @@ namespace JalveVan
             {
                 try
                 {
-                    myCommand = conn.CreateCommand();
-                    myCommand.CommandText = sqlStatement;
+                    using (myCommand = conn.CreateCommand())
+                    {
+                        myCommand.CommandText = sqlStatement;
 
-                    myCommand.ExecuteNonQuery();
-
+                        myCommand.ExecuteNonQuery();
+                        return true;
+                    }
                 }
                 catch
                 {
@@ -794,25 +798,26 @@ namespace JalveVan
 
             }
 
-            return true;
+            return false;
         }
 
         // Private method used to query the database using a sql string and returning an autonumber
         private long InsertData(string sqlStatement)
         {
             SQLiteCommand myCommand = null;
-            long idInserted = 0;
+            long idInserted = -1;
 
             // Check for a valid connection
             if (conn != null & State == ConnectionState.Connected)
             {
                 try
                 {
-                    myCommand = conn.CreateCommand();
-                    myCommand.CommandText = sqlStatement;
+                    using (myCommand = conn.CreateCommand())
+                    {
+                        myCommand.CommandText = sqlStatement;
 
-                    idInserted = (long)myCommand.ExecuteScalar();
-
+                        idInserted = (long)myCommand.ExecuteScalar();
+                    }
                 }
                 catch
                 {
@@ -837,13 +842,14 @@ namespace JalveVan
             {
                 try
                 {
-                    myCommand = conn.CreateCommand();
-                    myCommand.CommandText = sqlStatement;
+                    using (myCommand = conn.CreateCommand())
+                    {
+                        myCommand.CommandText = sqlStatement;
 
-                    myResult = myCommand.ExecuteReader();
-                    resultTable.Load(myResult);
-                    myResult.Close();
-
+                        myResult = myCommand.ExecuteReader();
+                        resultTable.Load(myResult);
+                        myResult.Close();
+                    }
                 }
                 catch
                 {

@@ -71,7 +71,7 @@ namespace JalveVan
             // caseTable must be filled first, since the tester, environment and step loaders all
             // read its first row.
             LoadData();
-            EnableInput(false);
+            EnableInput(enableInput);
         }
 
         // Data
@@ -89,6 +89,11 @@ namespace JalveVan
             {
                 txtTitle.Text = caseTable.Rows[0]["Description"].ToString();
                 txtCategory.Text = caseTable.Rows[0]["Category"].ToString();
+            }
+            else
+            {
+                // No such case: the loaders below show an empty case, and Edit stays off.
+                caseTable = null;
             }
 
             LoadTesterData();
@@ -308,7 +313,14 @@ namespace JalveVan
                 string steps = GetXMLFromTable(GetStepTable());
                 newRow[7] = steps;
                 caseTable.Rows.Add(newRow);
-                data.InsertCase(caseTable);
+                long newID = data.InsertCase(caseTable);
+                // Once stored, the panel edits the new case, so a later Save updates it.
+                if (newID > 0)
+                {
+                    itemID = newID.ToString();
+                    mode = EditMode.EditMode;
+                    caseTable = data.GetCaseSuiteByID(itemID, NodeType.CaseNode);
+                }
             }
             // The host is notified only after the database call has returned, with inputs already
             // locked.
@@ -316,7 +328,7 @@ namespace JalveVan
             Save();
         }
         /// <summary>
-        /// The Edit button is always the inverse of the other inputs. Locking them also cancels the
+        /// The Edit button is the inverse of the other inputs, and off while there is no case. Locking them also cancels the
         /// grid's cell edit, so that no typing reaches a locked cell. Clearing the selection keeps
         /// the grid from showing a highlighted cell.
         /// </summary>
@@ -329,7 +341,7 @@ namespace JalveVan
             gridSteps.Enabled = enabled;
 
             btnAttachments.Enabled = enabled;
-            btnEdit.Enabled = !enabled;
+            btnEdit.Enabled = !enabled && caseTable != null;
             btnSave.Enabled = enabled;
             btnCancel.Enabled = enabled;
 
