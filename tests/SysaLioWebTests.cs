@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
 using Npgsql;
@@ -47,12 +48,25 @@ namespace Tests
                 .Select(i => new SelectionValue { ParameterName = nameValues[2 * i], Value = nameValues[2 * i + 1], Text = nameValues[2 * i] + ": " + nameValues[2 * i + 1] }).ToArray();
         }
 
+        static string StoredPassword(string userName)
+        {
+            Data data = new Data { ConnectionString = ConfigurationManager.AppSettings["PGSConnString"] };
+            Assert.True(data.Connect());
+            string stored = data.GetUserByUserName(userName).Rows[0]["password"].ToString();
+            data.Disconnect();
+            return stored;
+        }
+
         [Fact]
         public void AuthenticateUserChecksTheStoredPassword()
         {
             Assert.True(service.AuthenticateUser("ann", "pw1"));
             Assert.False(service.AuthenticateUser("ann", "pw2"));
             Assert.False(service.AuthenticateUser("nobody", "pw1"));
+            // a password stored as typed is hashed once it has matched, and still matches
+            Assert.DoesNotContain("pw1", StoredPassword("ann"));
+            Assert.True(service.AuthenticateUser("ann", "pw1"));
+            Assert.False(service.AuthenticateUser("ann", StoredPassword("ann")));
         }
 
         [Fact]
@@ -60,24 +74,29 @@ namespace Tests
         {
             Assert.Equal("SUCCESS", service.RegisterUser("Cat Lee", "cat@example.test", "cat", "pw3", "pw3"));
             Assert.True(service.AuthenticateUser("cat", "pw3"));
+            Assert.DoesNotContain("pw3", StoredPassword("cat"));
             Assert.Equal("ERROR: User Name already exists", service.RegisterUser("Other", "o@example.test", "ann", "x", "x"));
         }
 
         [Fact]
-        public void ResendPasswordMailsTheUsersPassword()
+        public void ResendPasswordMailsANewPasswordInsteadOfTheStoredOne()
         {
             // scripts/test.sh writes what the local SMTP server receives to MAIL_LOG
             string log = Environment.GetEnvironmentVariable("MAIL_LOG");
             Assert.True(service.ResendPassword("ben"));
             string mail = string.Empty;
-            for (int i = 0; i < 50 && !mail.Contains("Password: pw2"); i++)
+            string pattern = @"User Name: ben\s+Password: (\S+)\s";
+            for (int i = 0; i < 50 && !Regex.IsMatch(mail, pattern); i++)
             {
                 Thread.Sleep(100);
                 mail = File.ReadAllText(log);
             }
             Assert.Contains("To: ben@example.test", mail);
-            Assert.Contains("User Name: ben", mail);
-            Assert.Contains("Password: pw2", mail);
+            Assert.DoesNotContain("Password: pw2", mail);
+            MatchCollection mailed = Regex.Matches(mail, pattern);
+            string newPassword = mailed[mailed.Count - 1].Groups[1].Value;
+            Assert.True(service.AuthenticateUser("ben", newPassword));
+            Assert.False(service.AuthenticateUser("ben", "pw2"));
             Assert.False(service.ResendPassword("nobody"));
         }
 

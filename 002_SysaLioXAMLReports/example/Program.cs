@@ -32,8 +32,6 @@ namespace SysaLio.XAMLReports.Example
             done.WaitOne();
             client.AuthenticateUserAsync(user, password);
             done.WaitOne();
-            client.ResendPasswordAsync(user);
-            done.WaitOne();
             client.GetReportListAsync(user, password);
             done.WaitOne();
             client.GetSelectorAsync(user, password, reportID);
@@ -43,6 +41,9 @@ namespace SysaLio.XAMLReports.Example
             client.GetReportAsync(user, password, reportID, selections);
             done.WaitOne();
             client.GetDashboardReportAsync(user, password);
+            done.WaitOne();
+            // last, since it mails the user a new password in place of PASSWORD
+            client.ResendPasswordAsync(user);
             done.WaitOne();
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Security.Cryptography;
 using Npgsql;
 
 namespace SysaLio.Web
@@ -79,11 +80,24 @@ namespace SysaLio.Web
         }
 
         // Public method to check the user name and password submitted against the users table.
+        // A password still stored as typed is replaced by its hash once it has matched.
         public bool Authenticate(string userName, string password)
         {
-            string sql = "SELECT id FROM users WHERE username = @userName AND password = @password";
+            string sql = "SELECT password FROM users WHERE username = @userName";
 
-            return GetData(sql, new NpgsqlParameter("userName", userName), new NpgsqlParameter("password", password)).Rows.Count > 0;
+            string stored = GetSingleValue(sql, new NpgsqlParameter("userName", userName)) as string;
+
+            if (stored == null || password == null || !CheckPassword(password, stored))
+            {
+                return false;
+            }
+
+            if (!stored.StartsWith(HashPrefix))
+            {
+                UpdatePassword(userName, password);
+            }
+
+            return true;
         }
 
         public bool CheckUserNameAvailability(string userName)
@@ -98,7 +112,14 @@ namespace SysaLio.Web
             string sql = "INSERT INTO users (name, email, username, password) VALUES (@name, @email, @userName, @password)";
 
             return PutData(sql, new NpgsqlParameter("name", name), new NpgsqlParameter("email", email),
-                new NpgsqlParameter("userName", userName), new NpgsqlParameter("password", password));
+                new NpgsqlParameter("userName", userName), new NpgsqlParameter("password", HashPassword(password)));
+        }
+
+        public bool UpdatePassword(string userName, string password)
+        {
+            string sql = "UPDATE users SET password = @password WHERE username = @userName";
+
+            return PutData(sql, new NpgsqlParameter("password", HashPassword(password)), new NpgsqlParameter("userName", userName));
         }
 
         public DataTable GetUserByUserName(string userName)
@@ -191,6 +212,47 @@ namespace SysaLio.Web
         /*
          *  Database Access Methods
          */
+
+        // Passwords are stored as HashPrefix, a random salt and the PBKDF2 (HMAC-SHA256) hash, in base64.
+        private const string HashPrefix = "pbkdf2-sha256$100000$";
+
+        // A missing password stays missing, so that the users table refuses it.
+        private static string HashPassword(string password)
+        {
+            if (password == null)
+            {
+                return null;
+            }
+
+            byte[] salt = new byte[16];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+            {
+                random.GetBytes(salt);
+            }
+
+            return HashPrefix + Convert.ToBase64String(salt) + "$" + Convert.ToBase64String(Hash(password, salt));
+        }
+
+        // A stored value without HashPrefix is a password stored as typed, before hashing.
+        private static bool CheckPassword(string password, string stored)
+        {
+            if (!stored.StartsWith(HashPrefix))
+            {
+                return stored == password;
+            }
+
+            string[] parts = stored.Substring(HashPrefix.Length).Split('$');
+
+            return Convert.ToBase64String(Hash(password, Convert.FromBase64String(parts[0]))) == parts[1];
+        }
+
+        private static byte[] Hash(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
+            {
+                return pbkdf2.GetBytes(32);
+            }
+        }
 
         private NpgsqlParameter[] ToParameters(SelectionValue[] selections)
         {

@@ -488,7 +488,7 @@ namespace SysaLio.Web
                 int width = GetStringWidth(headerTable.Rows[0]["Header"].ToString(), labelFont);
 
                 reportHeaderPanel.AppendChild(CreateLabel(doc, headerTable.Rows[0]["Header"].ToString(), width.ToString(), labelFont));
-                
+                labelFont.Dispose();
             }
 
             if (selValues != null)
@@ -500,6 +500,7 @@ namespace SysaLio.Web
 
                     reportHeaderPanel.AppendChild(CreateLabel(doc, selValue.Text, width.ToString(), labelFont, "Gray"));
                 }
+                labelFont.Dispose();
             }
 
             reportPanel.AppendChild(reportHeaderPanel);
@@ -767,9 +768,11 @@ namespace SysaLio.Web
                 font = measureFont;
             }
 
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(1, 1));
-
-            return (int)g.MeasureString(s, font).Width + 10;
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(1, 1))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                return (int)g.MeasureString(s, font).Width + 10;
+            }
         }
 
         private XmlElement CreatePieChart(XmlDocument doc, DataTable table, string title, int rowIndex)

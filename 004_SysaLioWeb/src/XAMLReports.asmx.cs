@@ -135,6 +135,11 @@ namespace SysaLio.Web
             Data data = new Data();
             string errMsg = string.Empty;
 
+            if (password != confirmedPwd)
+            {
+                return "ERROR: Passwords do not match";
+            }
+
             if (ConnectData(data, out errMsg))
             {
                 if (data.CheckUserNameAvailability(userName))
@@ -175,8 +180,10 @@ namespace SysaLio.Web
 
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    // SEND MESSAGE
-                    if (SendMail(dt.Rows[0]["email"].ToString(), dt.Rows[0]["userName"].ToString(), dt.Rows[0]["password"].ToString()))
+                    // SEND MESSAGE. Passwords are stored as hashes, so a new one is mailed, then stored.
+                    string newPassword = NewPassword();
+                    if (SendMail(dt.Rows[0]["email"].ToString(), dt.Rows[0]["userName"].ToString(), newPassword) &&
+                        data.UpdatePassword(userName, newPassword))
                     {
                         data.Disconnect();
                         return true;
@@ -187,6 +194,18 @@ namespace SysaLio.Web
             }
 
             return false;
+        }
+
+        // 12 random characters from 9 random bytes.
+        private string NewPassword()
+        {
+            byte[] bytes = new byte[9];
+            using (System.Security.Cryptography.RandomNumberGenerator random = System.Security.Cryptography.RandomNumberGenerator.Create())
+            {
+                random.GetBytes(bytes);
+            }
+
+            return Convert.ToBase64String(bytes);
         }
 
         private bool SendMail(string email, string userName, string password)
@@ -217,21 +236,22 @@ namespace SysaLio.Web
             {
                 System.Net.Mail.MailAddress from = new System.Net.Mail.MailAddress(SMTPDisplayAddress, SMTPDisplayName);
                 System.Net.Mail.MailAddress to = new System.Net.Mail.MailAddress(email);
-                System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(from, to);
+                using (System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(from, to))
+                using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient())
+                {
+                    message.Subject = "Password Recovery From JalveVan";
+                    message.Body = "A password recovery message has been requested. If you did not request this message, please contact the administrator of the system." + Environment.NewLine;
+                    message.Body += "User Name: " + userName + Environment.NewLine;
+                    message.Body += "Password: " + password + Environment.NewLine;
 
-                message.Subject = "Password Recovery From JalveVan";
-                message.Body = "A password recovery message has been requested. If you did not request this message, please contact the administrator of the system." + Environment.NewLine;
-                message.Body += "User Name: " + userName + Environment.NewLine;
-                message.Body += "Password: " + password + Environment.NewLine;
-
-                System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(); 
-                client.Host = SMTPHost;
-                client.UseDefaultCredentials = false;
-                client.Port = SMTPPort;
-                client.Credentials = new System.Net.NetworkCredential(SMTPUserName, SMTPPassword);
-                client.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-                client.EnableSsl = SMTPUseSSL;
-                client.Send(message);
+                    client.Host = SMTPHost;
+                    client.UseDefaultCredentials = false;
+                    client.Port = SMTPPort;
+                    client.Credentials = new System.Net.NetworkCredential(SMTPUserName, SMTPPassword);
+                    client.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
+                    client.EnableSsl = SMTPUseSSL;
+                    client.Send(message);
+                }
 
                 return true;
             }
