@@ -328,9 +328,9 @@ namespace JalveVan
             Save();
         }
         /// <summary>
-        /// The Edit button is the inverse of the other inputs, and off while there is no case. Locking them also cancels the
-        /// grid's cell edit, so that no typing reaches a locked cell. Clearing the selection keeps
-        /// the grid from showing a highlighted cell.
+        /// The Edit button is the inverse of the other inputs, and off while there is no case.
+        /// Locking them also cancels the grid's cell edit, so that no typing reaches a locked cell.
+        /// Clearing the selection keeps the grid from showing a highlighted cell.
         /// </summary>
         private void EnableInput(bool enabled)
         {
